@@ -20,12 +20,12 @@ public class ModTests
 		using var user = new User();
 		user.NewMod("MyMod").Run();
 
-		user.Click("Play").Click("Edit Mod").Type(null, "Missing").Click("Save").Run();
+		user.EditMod("Missing").Run();
 		Assert.StartsWith("--- LoadMod ---", user.Screen);
 		Assert.Contains("window Info\n", user.Screen);
 		Assert.Contains("label The directory you requested does not exist.", user.Screen);
 
-		user.Click("Play").Click("Edit Mod").Type(null, "MyMod").Click("Save").Run();
+		user.EditMod("MyMod").Run();
 		Assert.StartsWith("--- Sub_Menu ---", user.Screen);
 		Assert.Contains("label Mod Loaded : MyMod\n", user.Screen);
 	}

@@ -14,8 +14,10 @@ sealed class User : IDisposable
 
 	public string Output => output.ToString();
 
-	// The screen printed last: its header line, then a line a control.
-	public string Screen => Output.Substring(Output.LastIndexOf("--- ", StringComparison.Ordinal));
+	// The screens printed, each its header line, then a line a control (and what the scripts logged after it).
+	public string[] Screens => Regex.Split(Output, "(?m)^(?=--- )");
+
+	public string Screen => Screens[^1];
 
 	public User Click(string text, int nth = 1, string key = null)
 	{
@@ -30,9 +32,24 @@ sealed class User : IDisposable
 		return this;
 	}
 
+	// Types into text areas by their current text: Fill(current, text, current, text, ...).
+	public User Fill(params string[] pairs)
+	{
+		for (int i = 0; i < pairs.Length; i += 2)
+		{
+			Type(pairs[i], pairs[i + 1]);
+		}
+		return this;
+	}
+
 	public User NewMod(string name)
 	{
 		return Click("Play").Click("New Mod").Type(null, name).Type(null, "1.0", 2).Click("Save");
+	}
+
+	public User EditMod(string name)
+	{
+		return Click("Play").Click("Edit Mod").Type(null, name).Click("Save");
 	}
 
 	public User Run()

@@ -223,7 +223,7 @@ public class NewRecipe : MonoBehaviour
             {
                 Debug.Log(fileName + " already exists.");
             }
-            if (File.Exists(directory + GlobalHandler.modHandler + "\\" + newfoldername + "\\" + GlobalHandler.modHandler + ".Recipe"))
+            if (File.Exists(directory + GlobalHandler.modHandler + "\\" + newfoldername + "\\" + fileName + ".Recipe"))
             {
                 Debug.Log(directory + " already exists.");
             }

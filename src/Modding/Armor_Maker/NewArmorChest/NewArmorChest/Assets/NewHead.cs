@@ -188,7 +188,7 @@ public class NewArmorChest : MonoBehaviour {
 			Directory.CreateDirectory (@directory + GlobalHandler.modHandler + @"\" + mainfoldertree + @"\" + newfoldername + @"\" + fileName);
 		} else 
 			Debug.Log (fileName + " already exists.");
-		if (File.Exists (@directory + GlobalHandler.modHandler + @"\" + mainfoldertree + @"\" + newfoldername + @"\" + fileName + @"\" + GlobalHandler.modHandler + ".chest")) {
+		if (File.Exists (@directory + GlobalHandler.modHandler + @"\" + mainfoldertree + @"\" + newfoldername + @"\" + fileName + @"\" + fileName + ".chest")) {
 			Debug.Log (directory + " already exists.");		
 		} else {
 			StreamWriter streamWriter = File.CreateText (@directory + GlobalHandler.modHandler + @"\" + mainfoldertree + @"\" + newfoldername + @"\" + fileName + @"\" + fileName + ".chest");
