@@ -97,7 +97,15 @@ public static class Program
 		{
 			sceneName = Application.LevelToLoad;
 			Application.LevelToLoad = null;
-			script = (MonoBehaviour)Activator.CreateInstance(Scenes[sceneName]);
+			Screen.Constructing = true;
+			try
+			{
+				script = (MonoBehaviour)Activator.CreateInstance(Scenes[sceneName]);
+			}
+			finally
+			{
+				Screen.Constructing = false;
+			}
 			Call("Start");
 		}
 	}

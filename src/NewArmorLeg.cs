@@ -35,7 +35,7 @@ public class NewArmorLeg : MonoBehaviour {
 	public string Component7 = "6";
 	public string Component8 = "5";
 	public string Component9 = "2";
-	private Rect windowRect = new Rect(Screen.width * 0.75f, Screen.height * 0.1f, Screen.width*0.24f, Screen.height*0.7f);
+	private Rect windowRect;
 	public string directory = "woo";
 
 	
@@ -43,6 +43,7 @@ public class NewArmorLeg : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
+		windowRect = new Rect(Screen.width * 0.75f, Screen.height * 0.1f, Screen.width*0.24f, Screen.height*0.7f);
 		directory = Path.GetDirectoryName("Starbound.exe");
 		
 		

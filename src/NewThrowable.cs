@@ -27,12 +27,7 @@ public class NewThrowable : MonoBehaviour
 	public float GuiPlacementY2 = 0.9f;
 	public float GuiPlacementX2 = 0.5f;
 
-	private Rect windowRect = new Rect(
-		Screen.width * 0.75f,
-		Screen.height * 0.1f,
-		Screen.width * 0.24f,
-		Screen.height * 0.7f
-		);
+	private Rect windowRect;
 
 	public string mainfoldertree = "items";
 	public string newfoldername = "throwables";
@@ -56,6 +51,12 @@ public class NewThrowable : MonoBehaviour
 
 	void Start()
 	{
+		windowRect = new Rect(
+			Screen.width * 0.75f,
+			Screen.height * 0.1f,
+			Screen.width * 0.24f,
+			Screen.height * 0.7f
+			);
 		directory = Path.GetDirectoryName("Starbound.exe");
 	}
 

@@ -19,11 +19,12 @@ public class modFolderCreation : MonoBehaviour
 	public string VersionHelp = "This is the version of Starbound that your mod will be compatable with.";
 	public string fileName = "ModNameHere";
 	
-	private Rect windowRect = new Rect(Screen.width * 0.8f, Screen.height * 0.4f, 200, 200);
+	private Rect windowRect;
 	
 	public string directory = "woo";
 	void Start()
 	{
+		windowRect = new Rect(Screen.width * 0.8f, Screen.height * 0.4f, 200, 200);
 		directory = Path.GetDirectoryName("Starbound.exe");
 	}
 	void OnGUI ()

@@ -7,7 +7,7 @@ public class NewArmorHat : MonoBehaviour {
 
 	public bool window = false;
 	public int windownum = 0;
-	Rect windowRect = new Rect((Screen.width * .75f), (Screen.height * .1f), (Screen.width * .24f), (Screen.height * .7f));
+	Rect windowRect;
 	
 	public String NameHelp = "This is the name of the armor you want to create.";
 	
@@ -48,6 +48,7 @@ public class NewArmorHat : MonoBehaviour {
 
 	void Start()
 	{
+		windowRect = new Rect((Screen.width * .75f), (Screen.height * .1f), (Screen.width * .24f), (Screen.height * .7f));
 		directory = Path.GetDirectoryName("Starbound.exe");
 
 	}

@@ -38,12 +38,13 @@ public class NewMaterialItem : MonoBehaviour
 	
 	public bool window;
 	public int windownum;
-	Rect windowRect = new Rect(Screen.width*0.75F, Screen.height*0.1F, Screen.width*0.24F, Screen.height*0.7F);
+	Rect windowRect;
 	
 	public string directory = "woo";
 	
 	void Start()
 	{
+		windowRect = new Rect(Screen.width*0.75F, Screen.height*0.1F, Screen.width*0.24F, Screen.height*0.7F);
 		directory = Path.GetDirectoryName("Starbound.exe");
 	}
 	

@@ -29,8 +29,20 @@ namespace UnityEngine
 
 	public static class Screen
 	{
-		public static int width { get { return 1024; } }
-		public static int height { get { return 768; } }
+		// Set by the host while it constructs a scene's script: Unity refuses the screen's size to constructors and field initializers.
+		internal static bool Constructing;
+
+		public static int width { get { return Size(1024); } }
+		public static int height { get { return Size(768); } }
+
+		static int Size(int size)
+		{
+			if (Constructing)
+			{
+				throw new InvalidOperationException("The screen's size is not allowed to be asked for in a MonoBehaviour constructor (or instance field initializer), ask for it in Awake or Start instead.");
+			}
+			return size;
+		}
 	}
 
 	public class Texture

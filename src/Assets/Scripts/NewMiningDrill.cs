@@ -40,11 +40,12 @@ public class NewMiningDrill : MonoBehaviour {
 			public string Component9="0.4"; // How much damage it deals when it is broken
 			public string Component10="3"; // How far out you pickaxe hit when you dig
 			public string directory = "woo"; // This var is what we use later for finding your folder
-			Rect windowRect = new Rect(Screen.width*0.75f ,Screen.height*0.1f,Screen.width*0.24f,Screen.height*0.7f );
+			Rect windowRect;
 			public NewMiningDrill ()
 			{
 			}
 			void Start (){
+				windowRect = new Rect(Screen.width*0.75f ,Screen.height*0.1f,Screen.width*0.24f,Screen.height*0.7f );
 				directory = Path.GetDirectoryName("Starbound.exe"); // Yay Checking for default location
 			}
 					void OnGUI() {

@@ -27,9 +27,10 @@ public class NewRecipe : MonoBehaviour
     public string Component5 = "Ingredient Name Here";
     private void Start()
     {
+        windowRect = new Rect(UnityEngine.Screen.width * 0.75f, UnityEngine.Screen.height * 0.1f, UnityEngine.Screen.width * 0.24f, UnityEngine.Screen.height * 0.7f);
         this.directory = Path.GetDirectoryName("Starbound.exe");
     }
-    private Rect windowRect = new Rect(UnityEngine.Screen.width * 0.75f, UnityEngine.Screen.height * 0.1f, UnityEngine.Screen.width * 0.24f, UnityEngine.Screen.height * 0.7f);
+    private Rect windowRect;
     public string directory = "woo";
     public string Component6 = "Output Name Here";
     public int Component1Count = 1;

@@ -13,13 +13,14 @@ public class Player_Pref : MonoBehaviour
 	public string directory = "woo";
 	public string love= "Hmm";
 	public string version = "VersionHere";
-	private Rect windowRect = new Rect(Screen.width * 0.6f, Screen.height * 0.2f, Screen.width * 0.3f, Screen.height * 0.6f);
+	private Rect windowRect;
 	public static string ModNameHelp = "This is the player config file.\nThis is used to add new recipes, and change default character values." +
 		"\n//MAKE SURE TO INCLUDE A COMMA AFTER THE } IF YOU WANT TO ADD MORE THAN 1 RECIPE!!!";
 	
 	
 	void Start ()
 	{
+		windowRect = new Rect(Screen.width * 0.6f, Screen.height * 0.2f, Screen.width * 0.3f, Screen.height * 0.6f);
 		directory = Path.GetDirectoryName("Starbound.exe");
 		readtextsafety(directory + GlobalHandler.modHandler + "\\" + GlobalHandler.modHandler + "player.config.patch");
 	}

@@ -5,7 +5,7 @@ public class NewPickAxe : MonoBehaviour {
 
 	public bool window = false;  // Determines whether the window is visible.
 	public int windownum = 0;
-	Rect windowRect = new Rect(Screen.width * 0.75f, Screen.height * 0.1f,Screen.width * 0.24f, Screen.height * 0.7f);
+	Rect windowRect;
 	
 	public string NameHelp = "This is the name of the Pickaxe you want to create.";
 
@@ -46,6 +46,7 @@ public class NewPickAxe : MonoBehaviour {
 	public string directory = "woo";
 
 	void Start () {
+		windowRect = new Rect(Screen.width * 0.75f, Screen.height * 0.1f,Screen.width * 0.24f, Screen.height * 0.7f);
 		directory = Path.GetDirectoryName("Starbound.exe");
 	}
 

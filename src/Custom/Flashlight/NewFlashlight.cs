@@ -41,11 +41,12 @@ public class NewFlashlight : MonoBehaviour {
 	public string Component9 = "255";
 	public string Component10 = "0.1";
 	
-	private Rect windowRect = new Rect(Screen.width * 0.75f, Screen.height * 0.1f, Screen.width * 0.24f, Screen.height * 0.7f);
+	private Rect windowRect;
 	public bool moves = true;
 	public string directory = "woo";
 	void Start ()
 	{
+		windowRect = new Rect(Screen.width * 0.75f, Screen.height * 0.1f, Screen.width * 0.24f, Screen.height * 0.7f);
 		directory = Path.GetDirectoryName("Starbound.exe");
 	}
 	

@@ -49,11 +49,12 @@ public class NewCraftingtable : MonoBehaviour
 	public string Component13 = "\"craftingtable\",\"plain\"";
 	public string Component14 = "100";
 	public string Component15 = "Picture.png";
-	private Rect windowRect = new Rect (Screen.width * 0.75f, Screen.height * 0.1f, Screen.width * 0.24f, Screen.height * 0.7f);
+	private Rect windowRect;
 	public string directory = "woo";
 	
 	void Start()
 	{
+		windowRect = new Rect (Screen.width * 0.75f, Screen.height * 0.1f, Screen.width * 0.24f, Screen.height * 0.7f);
 		directory = Path.GetDirectoryName("Starbound.exe");
 		
 	}

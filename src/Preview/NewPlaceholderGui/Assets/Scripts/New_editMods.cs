@@ -21,10 +21,11 @@ using UnityEngine;
 	 public float GuiPlacementX3 = .4f;
 	
 
-    private Rect windowRect =  new Rect(Screen.width*.8f, Screen.height*.4f, 200, 200);
+    private Rect windowRect;
 
 	void Start()
 	{
+		windowRect = new Rect(Screen.width*.8f, Screen.height*.4f, 200, 200);
 		
 	}
 	void OnGUI ()

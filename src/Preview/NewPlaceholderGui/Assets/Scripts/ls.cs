@@ -20,10 +20,11 @@ using UnityEngine;
 
 	 public string fileName = GlobalHandler.modHandler;
 	
-    private Rect windowRect =  new Rect(Screen.width*.8f, Screen.height*.4f, 200, 200);
+    private Rect windowRect;
 	
 	void Start()
 	{
+		windowRect = new Rect(Screen.width*.8f, Screen.height*.4f, 200, 200);
 		directory = System.IO.Path.GetDirectoryName(@"Starbound.exe");
 	}
 	void OnGUI () 

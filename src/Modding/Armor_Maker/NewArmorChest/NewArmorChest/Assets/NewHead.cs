@@ -39,10 +39,11 @@ public class NewArmorChest : MonoBehaviour {
 
 	public string directory = "woo";
 
-	private Rect windowRect = new Rect(Screen.width * 0.75f, Screen.height * 0.1f, Screen.width *0.24f, Screen.height * 0.7f);
+	private Rect windowRect;
 	
 
 	void Start () {
+		windowRect = new Rect(Screen.width * 0.75f, Screen.height * 0.1f, Screen.width *0.24f, Screen.height * 0.7f);
 		directory = Path.GetDirectoryName("Starbound.exe");		
 	}
 
