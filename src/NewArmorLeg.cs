@@ -242,6 +242,10 @@ public class NewArmorLeg : MonoBehaviour {
 	}
 
 	void SaveSafety(){
+			if (!GlobalHandler.AreNumbers(Component7, Component8, Component9))
+			{
+				return;
+			}
 			Application.LoadLevel("ArmorMenu");
 			
 			
@@ -275,7 +279,7 @@ public class NewArmorLeg : MonoBehaviour {
 			
 			if (File.Exists(directory + GlobalHandler.modHandler + "\\" + mainfoldertree + "\\" + newfoldername + "\\" + fileName  + "\\" + fileName + ".legs"))
 			{
-				Debug.Log(directory + " already exists.");
+				Debug.Log(fileName + ".legs already exists.");
 				
 				
 			}
@@ -286,16 +290,16 @@ public class NewArmorLeg : MonoBehaviour {
 			
 			
 				newFile.WriteLine("{");
-				newFile.WriteLine("\"itemName\" : \"" + fileName + "\",");
-				newFile.WriteLine("\"inventoryIcon\" : \"" + Component1 + "\",");
+				newFile.WriteLine("\"itemName\" : \"" + GlobalHandler.Escape(fileName) + "\",");
+				newFile.WriteLine("\"inventoryIcon\" : \"" + GlobalHandler.Escape(Component1) + "\",");
 				newFile.WriteLine("\"dropCollision\" : [-4.0 , -3.0 , 4.0 , 3.0],");
 				newFile.WriteLine("\"maxStack\" : 1,");
-				newFile.WriteLine("\"rarity\" : \"" + Component2 + "\",");
-				newFile.WriteLine("\"description\" : \"" + Component3 + "\",");
-				newFile.WriteLine("\"shortdescription\" : \"" + Component4 + "\",");
+				newFile.WriteLine("\"rarity\" : \"" + GlobalHandler.Escape(Component2) + "\",");
+				newFile.WriteLine("\"description\" : \"" + GlobalHandler.Escape(Component3) + "\",");
+				newFile.WriteLine("\"shortdescription\" : \"" + GlobalHandler.Escape(Component4) + "\",");
 				newFile.WriteLine("\"tooltipKind\" : \"armor\",");
-				newFile.WriteLine("\"maleFrames\" : \"" + Component5 + "\",");
-				newFile.WriteLine("\"femaleFrames\" : \"" + Component6 + "\",");
+				newFile.WriteLine("\"maleFrames\" : \"" + GlobalHandler.Escape(Component5) + "\",");
+				newFile.WriteLine("\"femaleFrames\" : \"" + GlobalHandler.Escape(Component6) + "\",");
 				newFile.WriteLine("\"statusEffects\" : [");
 				newFile.WriteLine("{");
 				newFile.WriteLine("\"stat\" : \"protection\",");

@@ -465,6 +465,10 @@ public class NewThrowable : MonoBehaviour
 	
 	void SaveSafety()
 	{
+		if (!GlobalHandler.AreNumbers(Component8, Component9, Component10, Component11, Component12))
+		{
+			return;
+		}
 		Application.LoadLevel("ToolMenu");
 		Debug.Log("Starbound not in default location loacation. Extracting to desktop.");
 		if (!Directory.Exists(directory + GlobalHandler.modHandler+"\\"+mainfoldertree+"\\"+newfoldername)) 
@@ -486,26 +490,26 @@ public class NewThrowable : MonoBehaviour
 		}
 		if (File.Exists(directory + GlobalHandler.modHandler+"\\"+mainfoldertree+"\\"+newfoldername+"\\"+fileName+"\\" + fileName + ".thrownitem")) 
 		{
-			Debug.Log(directory + " already exists.");
+			Debug.Log(fileName + ".thrownitem already exists.");
 		} 
 		else 
 		{					
 			
 			StreamWriter sw = File.CreateText(directory + GlobalHandler.modHandler+"\\"+mainfoldertree+"\\"+newfoldername+"\\"+fileName+"\\" + fileName + ".thrownitem");
 			sw.WriteLine("{");
-			sw.WriteLine ("\"itemName\" : \"" + fileName + "\",");
-			sw.WriteLine ("\"rarity\" : \"" + Component2 + "\",");
-			sw.WriteLine ("\"inventoryIcon\" : \"" + Component1 + "\",");
-			sw.WriteLine ("\"image\" : \"" + Component6 + "\",");
+			sw.WriteLine ("\"itemName\" : \"" + GlobalHandler.Escape(fileName) + "\",");
+			sw.WriteLine ("\"rarity\" : \"" + GlobalHandler.Escape(Component2) + "\",");
+			sw.WriteLine ("\"inventoryIcon\" : \"" + GlobalHandler.Escape(Component1) + "\",");
+			sw.WriteLine ("\"image\" : \"" + GlobalHandler.Escape(Component6) + "\",");
 			
-			sw.WriteLine ("\"shortdescription\" : \"" + Component4 + "\",");
-			sw.WriteLine ("\"description\" : \"" + Component3 + "\",");
+			sw.WriteLine ("\"shortdescription\" : \"" + GlobalHandler.Escape(Component4) + "\",");
+			sw.WriteLine ("\"description\" : \"" + GlobalHandler.Escape(Component3) + "\",");
 			
 			sw.WriteLine ("\"ammoUsage\" : " + Component10 + ",");
 			sw.WriteLine ("\"edgeTrigger\" : true,");
 			sw.WriteLine ("\"windupTime\" : " + Component8 + ",");
 			sw.WriteLine ("\"cooldown\" : " + Component9 + ",");
-			sw.WriteLine ("\"projectileType\" : \"" + Component7 + "\",");
+			sw.WriteLine ("\"projectileType\" : \"" + GlobalHandler.Escape(Component7) + "\",");
 			sw.WriteLine ("\"projectileConfig\" : {");
 			sw.WriteLine ("\"speed\" : " + Component11 + ",");
 			sw.WriteLine ("\"power\" : " + Component12);

@@ -109,6 +109,12 @@ public class modFolderCreation : MonoBehaviour
 	}
 	void SaveSafety()
 	{
+		if (fileName.Trim() == "")
+		{
+			window = true;
+			windownum = 1;
+			return;
+		}
 		Application.LoadLevel("Sub_Menu");
 		GlobalHandler.modHandler = fileName;
 
@@ -129,15 +135,15 @@ public class modFolderCreation : MonoBehaviour
 		
 		if (File.Exists(directory + fileName+"\\"+fileName+".modinfo")) 
 		{
-			Debug.Log(directory + " already exists.");
+			Debug.Log(fileName + ".modinfo already exists.");
 		} 
 		else 
 		{			
 			
 			StreamWriter sw = File.CreateText(directory + fileName+"\\"+fileName+".modinfo");
 			sw.WriteLine("{");
-			sw.WriteLine("\"name\" : \"" + fileName + "\",");
-			sw.WriteLine ("\"version\" : \"" + version + "\",");
+			sw.WriteLine("\"name\" : \"" + GlobalHandler.Escape(fileName) + "\",");
+			sw.WriteLine ("\"version\" : \"" + GlobalHandler.Escape(version) + "\",");
 			sw.WriteLine ("\"path\" : \".\",");
 			sw.WriteLine ("\"dependencies\" : []");
 			sw.WriteLine("}");

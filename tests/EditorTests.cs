@@ -2,9 +2,9 @@ using Xunit;
 
 public class EditorTests
 {
-	// The four fields that most editors share, each default with the value typed, and the lines they write.
-	static readonly string[] Common = { "InventoryIcon.png", "icon.png", "common", "rare", "Your Description Here", "Sturdy.", "In Game Name", "Shiny" };
-	static readonly string[] CommonLines = { "\"inventoryIcon\" : \"icon.png\",", "\"rarity\" : \"rare\",", "\"description\" : \"Sturdy.\",", "\"shortdescription\" : \"Shiny\"," };
+	// The four fields that most editors share, each default with the value typed (a description that the files must escape), and the lines they write.
+	static readonly string[] Common = { "InventoryIcon.png", "icon.png", "common", "rare", "Your Description Here", "A \"sturdy\" one.\\nTwice.", "In Game Name", "Shiny" };
+	static readonly string[] CommonLines = { "\"inventoryIcon\" : \"icon.png\",", "\"rarity\" : \"rare\",", "\"description\" : \"A \\\"sturdy\\\" one.\\nTwice.\",", "\"shortdescription\" : \"Shiny\"," };
 	// The fields of the pickaxe and the drill beside those four.
 	static readonly string[] Tool = { "CraftingPicture.png", "big.png", "EquipedPicture.png", "held.png", "300", "500", "1.0", "2.5", "0.4", "0.7", "3", "5" };
 	// The fields of the three armors beside the four.
@@ -59,7 +59,7 @@ public class EditorTests
 	public void PickaxeWritesItsMiningtool()
 	{
 		using var user = new User();
-		user.NewMod("MyMod").Click("New Item Menu").Click("New Pickaxe").Type("Pickaxe Name Here", "Digger").Fill(Common).Fill(Tool).Click("Save").Run();
+		user.NewMod("MyMod").Click("New Item Menu").Click("New Pickaxe").Type("Pickaxe Name Here", "Digger").Fill(Common).Fill(Tool).NotANumber("500").Click("Save").Run();
 
 		AssertLines(user.Read("MyMod\\items\\tools\\Digger\\Digger.miningtool"), CommonLines, new[] { "\"itemName\" : \"Digger\",",
 			"\"largeImage\" : \"big.png\",", "\"image\" : \"held.png\",", "\"blockRadius\" : 5,", "\"durability\" : 500,", "\"tileDamage\" : 2.5,", "\"tileDamageBlunted\" : 0.7" });
@@ -70,7 +70,7 @@ public class EditorTests
 	public void DrillWritesItsMiningtoolAndFrames()
 	{
 		using var user = new User();
-		user.NewMod("MyMod").Click("New Item Menu").Click("New Drill").Type("Drill Name Here", "Borer").Fill(Common).Fill(Tool).Click("Save").Run();
+		user.NewMod("MyMod").Click("New Item Menu").Click("New Drill").Type("Drill Name Here", "Borer").Fill(Common).Fill(Tool).NotANumber("500").Click("Save").Run();
 
 		AssertLines(user.Read("MyMod\\items\\tools\\Borer\\Borer.miningtool"), CommonLines, new[] { "\"itemName\" : \"Borer\",",
 			"\"largeImage\" : \"big.png\",", "\"image\" : \"held.png:{frame}\",", "\"blockRadius\" : 5,", "\"durability\" : 500,", "\"tileDamage\" : 2.5,", "\"tileDamageBlunted\" : 0.7," });
@@ -84,7 +84,7 @@ public class EditorTests
 		using var user = new User();
 		string[] light = { "CraftingPicture.png", "big.png", "EquipedPicture.png", "held.png", "255", "200", "255", "150", "255", "100", "0.1", "0.3" };
 		user.NewMod("MyMod").Click("New Item Menu")
-			.Click("New Flashlight").Type("Flashlight name here.", "Torchlight").Fill(Common).Fill(light).Click("Save")
+			.Click("New Flashlight").Type("Flashlight name here.", "Torchlight").Fill(Common).Fill(light).NotANumber("0.3").Click("Save")
 			.Click("New Flashlight").Type("Flashlight name here.", "Lamp").Fill(light).Click("True").Click("Save").Run();
 
 		string[] lines = { "\"largeImage\" : \"big.png\",", "\"image\" : \"held.png\",", "\"lightColor\" : [200,150,100],", "\"beamWidth\" : 0.3," };
@@ -98,12 +98,12 @@ public class EditorTests
 	{
 		using var user = new User();
 		user.NewMod("MyMod").Click("New Item Menu")
-			.Click("New Item").Type("Item Name Here", "Ore").Fill(Common).Type("1", "99").Click("Save")
+			.Click("New Item").Type("Item Name Here", "Ore").Fill(Common).Type("1", "99").NotANumber("99").Click("Save")
 			.Click("New Item").Type("Item Name Here", "Gem").Click("False").Click("False")
 			.Fill("Recipe Name Here", "gemblock", "Quest to Complete", "findgem").Click("Save").Run();
 
 		Assert.Equal("{\n\"itemName\" : \"Ore\",\n\"rarity\" : \"rare\",\n\"inventoryIcon\" : \"icon.png\",\n\"maxStack\" :99,\n" +
-			"\"description\" : \"Sturdy.\",\n\"shortdescription\" : \"Shiny\"\n}\n", user.Read("MyMod\\items\\ItemMaterials\\Ore\\Ore.item"));
+			"\"description\" : \"A \\\"sturdy\\\" one.\\nTwice.\",\n\"shortdescription\" : \"Shiny\"\n}\n", user.Read("MyMod\\items\\ItemMaterials\\Ore\\Ore.item"));
 		Assert.EndsWith("\"shortdescription\" : \"In Game Name\",\n\"learnBlueprintsOnPickup\" : [\"gemblock\" ],\n" +
 			"\"pickupQuestTemplates\" : [ \"findgem\" ]\n}\n", user.Read("MyMod\\items\\ItemMaterials\\Gem\\Gem.item"));
 		Assert.StartsWith("--- ToolMenu ---", user.Screen);
@@ -114,7 +114,7 @@ public class EditorTests
 	{
 		using var user = new User();
 		user.NewMod("MyMod").Click("New Item Menu").Click("New Throwable Item").Type("Throwable Name", "Bomb").Fill(Common)
-			.Fill("EquipedPicture.png", "held.png", "throwableTypeHere", "zbomb", "0.0", "0.2", "0.4", "1.5", "1", "2", "40", "30", "5", "50").Click("Save").Run();
+			.Fill("EquipedPicture.png", "held.png", "throwableTypeHere", "zbomb", "0.0", "0.2", "0.4", "1.5", "1", "2", "40", "30", "5", "50").NotANumber("50").Click("Save").Run();
 
 		AssertLines(user.Read("MyMod\\items\\throwables\\Bomb\\Bomb.thrownitem"), CommonLines, new[] { "\"itemName\" : \"Bomb\",", "\"image\" : \"held.png\",",
 			"\"ammoUsage\" : 2,", "\"windupTime\" : 0.2,", "\"cooldown\" : 1.5,", "\"projectileType\" : \"zbomb\",", "\"speed\" : 30,", "\"power\" : 50" });
@@ -128,7 +128,7 @@ public class EditorTests
 		user.NewMod("MyMod").Click("New Object Menu").Click("New Crafting Table").Type("Crafting Station Name", "Forge").Fill(Common)
 			.Fill("description", "Apex forge.", "description", "Floran forge.", "description", "Glitch forge.", "description", "Human forge.", "description", "Hylotl forge.",
 				"descripton", "Avian forge.", "[-16,0]", "[-8,0]", "false", "true", "\"craftingtable\",\"plain\"", "\"forge\"", "100", "250", "Picture.png", "forge.png")
-			.Click("Save").Run();
+			.NotANumber("250").Click("Save").Run();
 
 		AssertLines(user.Read("MyMod\\objects\\crafting\\Forge\\Forge.object"), CommonLines, new[] { "\"objectName\" : \"Forge\",", "\"filter\" : [ \"forge\"]",
 			"\"printable\" : true,", "\"price\" : 250,", "\"apexDescription\" : \"Apex forge.\",", "\"avianDescription\" : \"Avian forge.\",", "\"floranDescription\" : \"Floran forge.\",",
@@ -141,7 +141,7 @@ public class EditorTests
 	{
 		using var user = new User();
 		user.NewMod("MyMod").Click("New Armor Menu").Click("New Pants Armor").Type("Armor Name Here", "Greaves").Fill(Common).Fill(Armor)
-			.Fill("pants.png", "legsm.png", "pants.png", "legsf.png").Click("Save").Run();
+			.Fill("pants.png", "legsm.png", "pants.png", "legsf.png").NotANumber("10").Click("Save").Run();
 
 		AssertLines(user.Read("MyMod\\items\\armor\\Greaves\\Greaves.legs"), CommonLines, ArmorLines,
 			new[] { "\"itemName\" : \"Greaves\",", "\"maleFrames\" : \"legsm.png\",", "\"femaleFrames\" : \"legsf.png\"," });
@@ -154,7 +154,7 @@ public class EditorTests
 	{
 		using var user = new User();
 		user.NewMod("MyMod").Click("New Armor Menu").Click("New Head Armor").Type("Armor Name Here", "Helm").Fill(Common).Fill(Armor)
-			.Fill("head.png", "helmm.png", "head.png", "helmf.png", "mask.png", "helmmask.png").Click("Save").Run();
+			.Fill("head.png", "helmm.png", "head.png", "helmf.png", "mask.png", "helmmask.png").NotANumber("10").Click("Save").Run();
 
 		AssertLines(user.Read("MyMod\\items\\armor\\Helm\\Helm.head"), CommonLines, ArmorLines,
 			new[] { "\"itemName\" : \"Helm\",", "\"maleFrames\" : \"helmm.png\",", "\"femaleFrames\" : \"helmf.png\",", "\"mask\" : \"helmmask.png\"," });
@@ -167,7 +167,7 @@ public class EditorTests
 	{
 		using var user = new User();
 		user.NewMod("MyMod").Click("New Armor Menu").Click("New Chest Armor").Type("Armor Name Here", "Plate").Fill(Common).Fill(Armor)
-			.Fill("chestm.png", "platem.png", "chestf.png", "platef.png").Click("Save").Run();
+			.Fill("chestm.png", "platem.png", "chestf.png", "platef.png").NotANumber("10").Click("Save").Run();
 
 		AssertLines(user.Read("MyMod\\items\\armor\\Plate\\Plate.chest"), CommonLines, ArmorLines,
 			new[] { "\"itemName\" : \"Plate\",", "\"body\" : \"platem.png\", ", "\"body\" : \"platef.png\", " });

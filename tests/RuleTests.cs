@@ -28,7 +28,7 @@ public class RuleTests
 			.Click("New Pickaxe").Type("Pickaxe Name Here", "Digger").Type("3", "7").Click("Save").Run();
 
 		Assert.Contains("\"blockRadius\" : 5,", user.Read("MyMod\\items\\tools\\Digger\\Digger.miningtool"));
-		Assert.EndsWith("\nDigger already exists.\nDigger already exists.\n already exists.\nHey World!\n", user.Screens[^2]);
+		Assert.EndsWith("\nDigger already exists.\nDigger already exists.\nDigger.miningtool already exists.\nHey World!\n", user.Screens[^2]);
 	}
 
 	[Fact]

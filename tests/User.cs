@@ -52,6 +52,12 @@ sealed class User : IDisposable
 		return Click("Play").Click("Edit Mod").Type(null, name).Click("Save");
 	}
 
+	// Saves with text that is no number in the number field showing `number`, which keeps the editor open, then types the number back.
+	public User NotANumber(string number)
+	{
+		return Type(number, "many").Click("Save").Type("many", number);
+	}
+
 	public User Run()
 	{
 		TextReader oldIn = Console.In;

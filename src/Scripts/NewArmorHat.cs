@@ -231,6 +231,10 @@ public class NewArmorHat : MonoBehaviour {
 
 	void SaveSafety()
 	{
+				if (!GlobalHandler.AreNumbers(Component7, Component8, Component9))
+				{
+					return;
+				}
 				Application.LoadLevel("ArmorMenu");
 				Debug.Log("Starbound not in default location loacation. Extracting to desktop.");
 		
@@ -256,23 +260,23 @@ public class NewArmorHat : MonoBehaviour {
 			
 				if (File.Exists(directory + GlobalHandler.modHandler + "\\" + mainfoldertree + "\\" + newfoldername + "\\" + fileName + "\\" + fileName + ".head"))
 				{
-				Debug.Log(directory + " already exists.");
+				Debug.Log(fileName + ".head already exists.");
 				}
 				else
 				{
 					StreamWriter sw = File.CreateText(directory + GlobalHandler.modHandler + "\\" + mainfoldertree + "\\" + newfoldername + "\\" + fileName + "\\" + fileName + ".head");
 					sw.WriteLine("{");
-					sw.WriteLine("\"itemName\" : \"" + fileName + "\",");	
-					sw.WriteLine("\"inventoryIcon\" : \"" + Component1 + "\",");
+					sw.WriteLine("\"itemName\" : \"" + GlobalHandler.Escape(fileName) + "\",");	
+					sw.WriteLine("\"inventoryIcon\" : \"" + GlobalHandler.Escape(Component1) + "\",");
 					sw.WriteLine("\"dropCollision\" : [-4.0 , -3.0 , 4.0 , 3.0],");
 					sw.WriteLine("\"maxStack\" : 1,");
-					sw.WriteLine("\"rarity\" : \"" + Component2 + "\",");
-					sw.WriteLine("\"description\" : \"" + Component3 + "\",");
-					sw.WriteLine("\"shortdescription\" : \"" + Component4 + "\",");
+					sw.WriteLine("\"rarity\" : \"" + GlobalHandler.Escape(Component2) + "\",");
+					sw.WriteLine("\"description\" : \"" + GlobalHandler.Escape(Component3) + "\",");
+					sw.WriteLine("\"shortdescription\" : \"" + GlobalHandler.Escape(Component4) + "\",");
 					sw.WriteLine("\"tooltipKind\" : \"armor\",");
-					sw.WriteLine("\"maleFrames\" : \"" + Component5 + "\",");
-					sw.WriteLine("\"femaleFrames\" : \"" + Component6 + "\",");
-					sw.WriteLine("\"mask\" : \"" + Component10 + "\",");
+					sw.WriteLine("\"maleFrames\" : \"" + GlobalHandler.Escape(Component5) + "\",");
+					sw.WriteLine("\"femaleFrames\" : \"" + GlobalHandler.Escape(Component6) + "\",");
+					sw.WriteLine("\"mask\" : \"" + GlobalHandler.Escape(Component10) + "\",");
 					sw.WriteLine("\"statusEffects\" : [");
 					sw.WriteLine("{");
 					sw.WriteLine("\"stat\" : \"protection\",");
@@ -293,7 +297,7 @@ public class NewArmorHat : MonoBehaviour {
 					sw.Dispose();
 
 					StreamWriter sw2 = File.CreateText(directory + GlobalHandler.modHandler + "\\" + mainfoldertree + "\\" + newfoldername + "\\head.frames");
-					sw2.WriteLine("{ \n\"image\" : \"" + Component5 + "\", \n\"frameList\" : { \n\"normal\" : [43, 0, 86, 43], \n\"climb\" : [43, 172, 86, 215] \n} \n}");
+					sw2.WriteLine("{ \n\"image\" : \"" + GlobalHandler.Escape(Component5) + "\", \n\"frameList\" : { \n\"normal\" : [43, 0, 86, 43], \n\"climb\" : [43, 172, 86, 215] \n} \n}");
 					sw2.Flush();
 					sw2.Close();
 					sw2.Dispose();

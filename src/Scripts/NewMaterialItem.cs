@@ -234,6 +234,10 @@ public class NewMaterialItem : MonoBehaviour
 	
 	void SaveSafety()
 	{
+		if (!GlobalHandler.AreNumbers(Component7))
+		{
+			return;
+		}
 		Application.LoadLevel("ToolMenu");
 		Debug.Log("Starbound not in default location loacation. Extracting to desktop.");
 		
@@ -255,37 +259,37 @@ public class NewMaterialItem : MonoBehaviour
 		}
 		if (File.Exists(directory + GlobalHandler.modHandler + "\\" + mainfoldertree + "\\" + newfoldername + "\\" + fileName + "\\" + fileName + ".item"))
 		{
-			Debug.Log( directory + " already exists.");
+			Debug.Log( fileName + ".item already exists.");
 		}
 		else{
 			StreamWriter objStreamWriter = File.CreateText (directory + GlobalHandler.modHandler + "\\" + mainfoldertree + "\\" + newfoldername + "\\" + fileName + "\\" + fileName + ".item");
 			objStreamWriter.WriteLine("{");
-			objStreamWriter.WriteLine("\"itemName\" : \"" + fileName +"\",");
-			objStreamWriter.WriteLine("\"rarity\" : \"" + Component2 + "\",");
-			objStreamWriter.WriteLine("\"inventoryIcon\" : \"" + Component1 +"\",");
+			objStreamWriter.WriteLine("\"itemName\" : \"" + GlobalHandler.Escape(fileName) +"\",");
+			objStreamWriter.WriteLine("\"rarity\" : \"" + GlobalHandler.Escape(Component2) + "\",");
+			objStreamWriter.WriteLine("\"inventoryIcon\" : \"" + GlobalHandler.Escape(Component1) +"\",");
 			objStreamWriter.WriteLine("\"maxStack\" :" + Component7 + ",");
-			objStreamWriter.WriteLine("\"description\" : \"" + Component3 + "\",");
+			objStreamWriter.WriteLine("\"description\" : \"" + GlobalHandler.Escape(Component3) + "\",");
 			if (recipe || quest)
 			{
-				objStreamWriter.WriteLine("\"shortdescription\" : \"" + Component4 + "\",");
+				objStreamWriter.WriteLine("\"shortdescription\" : \"" + GlobalHandler.Escape(Component4) + "\",");
 			}
 			else
 			{
-				objStreamWriter.WriteLine("\"shortdescription\" : \"" + Component4 + "\"");
+				objStreamWriter.WriteLine("\"shortdescription\" : \"" + GlobalHandler.Escape(Component4) + "\"");
 			}
 			if (recipe)
 			{
 				if(quest)
 				{
-					objStreamWriter.WriteLine("\"learnBlueprintsOnPickup\" : [\"" + Component5 + "\" ],");
+					objStreamWriter.WriteLine("\"learnBlueprintsOnPickup\" : [\"" + GlobalHandler.Escape(Component5) + "\" ],");
 				}
 				else{
-					objStreamWriter.WriteLine("\"learnBlueprintsOnPickup\" : [\"" + Component5 + "\" ]");
+					objStreamWriter.WriteLine("\"learnBlueprintsOnPickup\" : [\"" + GlobalHandler.Escape(Component5) + "\" ]");
 				}
 			}
 			if (quest)
 			{
-				objStreamWriter.WriteLine("\"pickupQuestTemplates\" : [ \"" + Component6 + "\" ]");
+				objStreamWriter.WriteLine("\"pickupQuestTemplates\" : [ \"" + GlobalHandler.Escape(Component6) + "\" ]");
 			}
 			objStreamWriter.WriteLine("}");
 			objStreamWriter.Flush();

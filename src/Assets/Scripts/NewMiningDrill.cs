@@ -193,6 +193,10 @@ public class NewMiningDrill : MonoBehaviour {
 		
 				
 	void SaveSafety() {
+				if (!GlobalHandler.AreNumbers(Component7, Component8, Component9, Component10))
+				{
+					return;
+				}
 				Application.LoadLevel ("ToolMenu"); // sends you back to main menu, no error, no other window, nothing extra.
 				// AKA, nothing will sshow up.
 				UnityEngine.Debug.Log ("Starbound not in default location loacation. Extracting to desktop.");
@@ -209,23 +213,23 @@ public class NewMiningDrill : MonoBehaviour {
 						}
 						
 						if (File.Exists (directory + GlobalHandler.modHandler + "\\" +mainfoldertree+"\\"+newfoldername+"\\"+fileName+"\\"+fileName+".miningtool")) {
-				UnityEngine.Debug.Log (directory + " already exists.");
+				UnityEngine.Debug.Log (fileName + ".miningtool already exists.");
 						} else {
 								
 								StreamWriter sw1 = File.CreateText (directory + GlobalHandler.modHandler + "\\" +mainfoldertree+"\\"+newfoldername+"\\"+fileName+"\\"+fileName+".miningtool");
 				// we use sw1.WriteLine("") to write \ Create each line of the file. Anything that should be a string is in quotes, and checking out the 
 				// .miningtool reference file can let you know what everything is for in the file.
 				sw1.WriteLine("{");
-							sw1.WriteLine("\"itemName\" : \"" + fileName + "\",");
-							sw1.WriteLine("\"inventoryIcon\" : \"" + Component1 + "\",");
+							sw1.WriteLine("\"itemName\" : \"" + GlobalHandler.Escape(fileName) + "\",");
+							sw1.WriteLine("\"inventoryIcon\" : \"" + GlobalHandler.Escape(Component1) + "\",");
 							sw1.WriteLine("\"dropCollision\" : [-4.0 , -3.0 , 4.0 , 3.0],"); 
 							sw1.WriteLine("\"maxStack\" : 1,");
-							sw1.WriteLine("\"rarity\" : \"" + Component2 + "\",");
+							sw1.WriteLine("\"rarity\" : \"" + GlobalHandler.Escape(Component2) + "\",");
 							sw1.WriteLine("\"inspectionKind\" : \"tool\",");
-							sw1.WriteLine("\"description\" : \"" + Component3 + "\",");
-							sw1.WriteLine("\"shortdescription\" : \"" + Component4 + "\",");
-							sw1.WriteLine("\"largeImage\" : \"" + Component5 + "\",");
-							sw1.WriteLine("\"image\" : \""+ Component6 + ":{frame}\",");
+							sw1.WriteLine("\"description\" : \"" + GlobalHandler.Escape(Component3) + "\",");
+							sw1.WriteLine("\"shortdescription\" : \"" + GlobalHandler.Escape(Component4) + "\",");
+							sw1.WriteLine("\"largeImage\" : \"" + GlobalHandler.Escape(Component5) + "\",");
+							sw1.WriteLine("\"image\" : \""+ GlobalHandler.Escape(Component6) + ":{frame}\",");
 							sw1.WriteLine("\"frames\" : 5,");
 							sw1.WriteLine("\"animationcycle\" : 0.1,");
 

@@ -226,7 +226,7 @@ public class NewRecipe : MonoBehaviour
             }
             if (File.Exists(directory + GlobalHandler.modHandler + "\\" + newfoldername + "\\" + fileName + ".Recipe"))
             {
-                Debug.Log(directory + " already exists.");
+                Debug.Log(fileName + ".Recipe already exists.");
             }
             else
             {
@@ -235,36 +235,36 @@ public class NewRecipe : MonoBehaviour
                 sw.WriteLine("\"input\" : [ ");
                 if (counthandler == 1)
                 {
-                    sw.WriteLine("{ \"item\" :\"" + Component1 + "\",\"count\" : " + Component1Count + " }");
+                    sw.WriteLine("{ \"item\" :\"" + GlobalHandler.Escape(Component1) + "\",\"count\" : " + Component1Count + " }");
                 }
             if (counthandler == 2)
             {
-                sw.WriteLine("{ \"item\" :\"" + Component1 + "\",\"count\" : " + Component1Count + " },");
-                sw.WriteLine("{ \"item\" :\"" + Component2 + "\",\"count\" : " + Component2Count + " }");
+                sw.WriteLine("{ \"item\" :\"" + GlobalHandler.Escape(Component1) + "\",\"count\" : " + Component1Count + " },");
+                sw.WriteLine("{ \"item\" :\"" + GlobalHandler.Escape(Component2) + "\",\"count\" : " + Component2Count + " }");
             }
             if (counthandler == 3)
             {
-                sw.WriteLine("{ \"item\" :\"" + Component1 + "\",\"count\" : " + Component1Count + " },");
-                sw.WriteLine("{ \"item\" :\"" + Component2 + "\",\"count\" : " + Component2Count + " },");
-                sw.WriteLine("{ \"item\" :\"" + Component3 + "\",\"count\" : " + Component3Count + " }");
+                sw.WriteLine("{ \"item\" :\"" + GlobalHandler.Escape(Component1) + "\",\"count\" : " + Component1Count + " },");
+                sw.WriteLine("{ \"item\" :\"" + GlobalHandler.Escape(Component2) + "\",\"count\" : " + Component2Count + " },");
+                sw.WriteLine("{ \"item\" :\"" + GlobalHandler.Escape(Component3) + "\",\"count\" : " + Component3Count + " }");
             }
             if (counthandler == 4)
             {
-                sw.WriteLine("{ \"item\" :\"" + Component1 + "\",\"count\" : " + Component1Count + " },");
-                sw.WriteLine("{ \"item\" :\"" + Component2 + "\",\"count\" : " + Component2Count + " },");
-                sw.WriteLine("{ \"item\" :\"" + Component3 + "\",\"count\" : " + Component3Count + " },");
-                sw.WriteLine("{ \"item\" :\"" + Component4 + "\",\"count\" : " + Component4Count + " }");
+                sw.WriteLine("{ \"item\" :\"" + GlobalHandler.Escape(Component1) + "\",\"count\" : " + Component1Count + " },");
+                sw.WriteLine("{ \"item\" :\"" + GlobalHandler.Escape(Component2) + "\",\"count\" : " + Component2Count + " },");
+                sw.WriteLine("{ \"item\" :\"" + GlobalHandler.Escape(Component3) + "\",\"count\" : " + Component3Count + " },");
+                sw.WriteLine("{ \"item\" :\"" + GlobalHandler.Escape(Component4) + "\",\"count\" : " + Component4Count + " }");
             }
             if (counthandler == 5)
             {
-                sw.WriteLine("{ \"item\" :\"" + Component1 + "\",\"count\" : " + Component1Count + " },");
-                sw.WriteLine("{ \"item\" :\"" + Component2 + "\",\"count\" : " + Component2Count + " },");
-                sw.WriteLine("{ \"item\" :\"" + Component3 + "\",\"count\" : " + Component3Count + " },");
-                sw.WriteLine("{ \"item\" :\"" + Component4 + "\",\"count\" : " + Component4Count + " },");
-                sw.WriteLine("{ \"item\" :\"" + Component5 + "\",\"count\" : " + Component5Count + " }");
+                sw.WriteLine("{ \"item\" :\"" + GlobalHandler.Escape(Component1) + "\",\"count\" : " + Component1Count + " },");
+                sw.WriteLine("{ \"item\" :\"" + GlobalHandler.Escape(Component2) + "\",\"count\" : " + Component2Count + " },");
+                sw.WriteLine("{ \"item\" :\"" + GlobalHandler.Escape(Component3) + "\",\"count\" : " + Component3Count + " },");
+                sw.WriteLine("{ \"item\" :\"" + GlobalHandler.Escape(Component4) + "\",\"count\" : " + Component4Count + " },");
+                sw.WriteLine("{ \"item\" :\"" + GlobalHandler.Escape(Component5) + "\",\"count\" : " + Component5Count + " }");
             }
                 sw.WriteLine("],");
-                sw.WriteLine(" \"output\" : { \"item\" : \"" + Component6 + "\" ,\"count\" : " + Component6Count + " },");
+                sw.WriteLine(" \"output\" : { \"item\" : \"" + GlobalHandler.Escape(Component6) + "\" ,\"count\" : " + Component6Count + " },");
                 sw.WriteLine("\"groups\" : [ " + craftinglocation + "]");
                 sw.WriteLine("}");
                 sw.Flush();

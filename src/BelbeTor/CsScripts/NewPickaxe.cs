@@ -237,6 +237,10 @@ public class NewPickAxe : MonoBehaviour {
 
 	void SaveSafety()
 	{
+		if (!GlobalHandler.AreNumbers(Component7, Component8, Component9, Component10))
+		{
+			return;
+		}
 
 		Application.LoadLevel("ToolMenu");
 
@@ -273,7 +277,7 @@ public class NewPickAxe : MonoBehaviour {
 					// that another process could do
 					// something with it between
 					// the calls to Exists and Open.
-					Debug.Log(directory +" already exists.");
+					Debug.Log(fileName + ".miningtool already exists.");
 
 				} else {
 					
@@ -283,16 +287,16 @@ public class NewPickAxe : MonoBehaviour {
 					
 					
 					sw.WriteLine("{");
-					sw.WriteLine("\"itemName\" : \"" + fileName +"\",");
-					sw.WriteLine("\"inventoryIcon\" : \"" + Component1 +"\",");
+					sw.WriteLine("\"itemName\" : \"" + GlobalHandler.Escape(fileName) +"\",");
+					sw.WriteLine("\"inventoryIcon\" : \"" + GlobalHandler.Escape(Component1) +"\",");
 					sw.WriteLine("\"dropCollision\" : [-4.0 , -3.0 , 4.0 , 3.0],");
 					sw.WriteLine("\"maxStack\" : 1,");
-					sw.WriteLine("\"rarity\" : \"" + Component2 +"\",");
+					sw.WriteLine("\"rarity\" : \"" + GlobalHandler.Escape(Component2) +"\",");
 					sw.WriteLine("\"inspectionKind\" : \"tool\",");
-					sw.WriteLine("\"description\" : \"" + Component3 +"\",");
-					sw.WriteLine("\"shortdescription\" : \"" + Component4 +"\",");
-					sw.WriteLine("\"largeImage\" : \"" + Component5 +"\",");
-					sw.WriteLine("\"image\" : \"" + Component6 +"\",");
+					sw.WriteLine("\"description\" : \"" + GlobalHandler.Escape(Component3) +"\",");
+					sw.WriteLine("\"shortdescription\" : \"" + GlobalHandler.Escape(Component4) +"\",");
+					sw.WriteLine("\"largeImage\" : \"" + GlobalHandler.Escape(Component5) +"\",");
+					sw.WriteLine("\"image\" : \"" + GlobalHandler.Escape(Component6) +"\",");
 					sw.WriteLine("\"handPosition\" : [-3, -4],");
 					sw.WriteLine("\"fireTime\" : 0.3,");
 					sw.WriteLine("\"swingStart\" : -40,");

@@ -220,6 +220,10 @@ public class NewFlashlight : MonoBehaviour {
 	}
 	void SaveSafety()
 	{
+		if (!GlobalHandler.AreNumbers(Component7, Component8, Component9, Component10))
+		{
+			return;
+		}
 		Application.LoadLevel("ToolMenu");
 		Debug.Log("Starbound not in default location loacation. Extracting to desktop.");
 		if(!Directory.Exists(directory + GlobalHandler.modHandler + "\\" + mainfoldertree + "\\" + newfoldername)){
@@ -235,7 +239,7 @@ public class NewFlashlight : MonoBehaviour {
 			Debug.Log(fileName + " already exists.");
 		}
 		if(File.Exists(directory + GlobalHandler.modHandler + "\\" + mainfoldertree + "\\" + newfoldername  + "\\" + fileName + "\\" + fileName + ".flashlight")){
-			Debug.Log(directory + " already exists.");
+			Debug.Log(fileName + ".flashlight already exists.");
 		}
 		else{
 			StreamWriter sr = File.CreateText(directory + GlobalHandler.modHandler  + "\\" + mainfoldertree + "\\" + newfoldername  + "\\" + fileName + "\\" + fileName + ".flashlight");
@@ -243,16 +247,16 @@ public class NewFlashlight : MonoBehaviour {
 			            if (moves)
 			            {
 			                sr.WriteLine("{");
-			                sr.WriteLine("\"itemName\" : \"" + fileName+ "\",");
-			                sr.WriteLine("\"inventoryIcon\" : \"" + Component1 + "\",");
+			                sr.WriteLine("\"itemName\" : \"" + GlobalHandler.Escape(fileName)+ "\",");
+			                sr.WriteLine("\"inventoryIcon\" : \"" + GlobalHandler.Escape(Component1) + "\",");
 			                sr.WriteLine("\"dropCollision\" : [-4.0 , -3.0 , 4.0 , 3.0],");
-			                sr.WriteLine("\"rarity\" : \"" + Component2 + "\",");
+			                sr.WriteLine("\"rarity\" : \"" + GlobalHandler.Escape(Component2) + "\",");
 			                sr.WriteLine("\"maxStack\" : 1,");
-			                sr.WriteLine("\"description\" : \"" + Component3 + "\",");
-			                sr.WriteLine("\"shortdescription\" : \"" + Component4 + "\",");
-			                sr.WriteLine("\"largeImage\" : \"" + Component5 + "\",");
+			                sr.WriteLine("\"description\" : \"" + GlobalHandler.Escape(Component3) + "\",");
+			                sr.WriteLine("\"shortdescription\" : \"" + GlobalHandler.Escape(Component4) + "\",");
+			                sr.WriteLine("\"largeImage\" : \"" + GlobalHandler.Escape(Component5) + "\",");
 			                sr.WriteLine("\"tooltipKind\" : \"tool\",");
-			                sr.WriteLine("\"image\" : \"" + Component6 + "\",");
+			                sr.WriteLine("\"image\" : \"" + GlobalHandler.Escape(Component6) + "\",");
 			                sr.WriteLine("\"handPosition\" : [-2, 0],");
 			                sr.WriteLine("\"lightPosition\" : [4, 0],");
 			                sr.WriteLine("\"lightColor\" : [" + Component7 + "," + Component8 + "," + Component9 + "],");
@@ -266,17 +270,17 @@ public class NewFlashlight : MonoBehaviour {
 			            else
 			            {
 			                sr.WriteLine("{");
-			                sr.WriteLine("\"itemName\" : \"" + fileName + "\",");
-			                sr.WriteLine("\"inventoryIcon\" : \"" + Component1 + "\",");
+			                sr.WriteLine("\"itemName\" : \"" + GlobalHandler.Escape(fileName) + "\",");
+			                sr.WriteLine("\"inventoryIcon\" : \"" + GlobalHandler.Escape(Component1) + "\",");
 			                sr.WriteLine("\"dropCollision\" : [-4.0 , -3.0 , 4.0 , 3.0],");
-			                sr.WriteLine("\"rarity\" : \"" + Component2 + "\",");
+			                sr.WriteLine("\"rarity\" : \"" + GlobalHandler.Escape(Component2) + "\",");
 			                sr.WriteLine("\"maxStack\" : 1,");
-			                sr.WriteLine("\"description\" : \"" + Component3 + "\",");
-			                sr.WriteLine("\"shortdescription\" : \"" + Component4 + "\",");
-			                sr.WriteLine("\"largeImage\" : \"" + Component5 + "\",");
+			                sr.WriteLine("\"description\" : \"" + GlobalHandler.Escape(Component3) + "\",");
+			                sr.WriteLine("\"shortdescription\" : \"" + GlobalHandler.Escape(Component4) + "\",");
+			                sr.WriteLine("\"largeImage\" : \"" + GlobalHandler.Escape(Component5) + "\",");
 			                sr.WriteLine("\"tooltipKind\" : \"tool\",");
 			                sr.WriteLine("\"pointable\" : false,");
-			                sr.WriteLine("\"image\" : \"" + Component6 + "\",");
+			                sr.WriteLine("\"image\" : \"" + GlobalHandler.Escape(Component6) + "\",");
 			                sr.WriteLine("\"handPosition\" : [0, 2],");
 			                sr.WriteLine("\"lightPosition\" : [4, 0],");
 			                sr.WriteLine("\"lightColor\" : [" + Component7 + "," + Component8 + "," + Component9 + "],");

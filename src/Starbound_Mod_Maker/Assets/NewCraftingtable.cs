@@ -118,7 +118,7 @@ public class NewCraftingtable : MonoBehaviour
 		if(GUI.Button(new Rect (Screen.width *GuiPlacementX1 * 2f , Screen.height * 0.50f, 30, 30),"?"))
 		{
 			window = true;
-			windownum = 6;
+			windownum = 5;
 		}
 		if(GUI.Button(new Rect (Screen.width *GuiPlacementX1 * 2f , Screen.height * 0.60f, 30, 30),"?"))
 		{
@@ -345,6 +345,10 @@ public class NewCraftingtable : MonoBehaviour
 	}
 	private void SaveSafety()
 	{	
+		if (!GlobalHandler.AreNumbers(Component14))
+		{
+			return;
+		}
 		UnityEngine.Application.LoadLevel("Object Menu");
 		
 		UnityEngine.Debug.Log ("Starbound not in default location loacation. Extracting to desktop.");
@@ -372,35 +376,35 @@ public class NewCraftingtable : MonoBehaviour
 		
 		if(System.IO.File.Exists(directory + GlobalHandler.modHandler + @"\" + mainfoldertree +  @"\" + newfoldername + @"\" + fileName + @"\" + fileName + extension))
 		{
-			UnityEngine.Debug.Log (directory + " already exists.");
+			UnityEngine.Debug.Log (fileName + extension + " already exists.");
 		}
 		else
 		{
 			StreamWriter sw = System.IO.File.CreateText(directory + GlobalHandler.modHandler + @"\" + mainfoldertree + @"\" + newfoldername + @"\" + fileName + @"\" + fileName + extension);
 			sw.WriteLine("{");
-			sw.WriteLine("\"objectName\" : \"" + fileName +"\",");
-			sw.WriteLine("\"rarity\" : \"" + Component2 +"\",");
+			sw.WriteLine("\"objectName\" : \"" + GlobalHandler.Escape(fileName) +"\",");
+			sw.WriteLine("\"rarity\" : \"" + GlobalHandler.Escape(Component2) +"\",");
 			sw.WriteLine("\"interactAction\" : \"OpenCraftingInterface\",");
 			sw.WriteLine("\"interactData\" : {");
 			sw.WriteLine("\"config\" : \"/interface/windowconfig/craftingtable.config\",");
 			sw.WriteLine("\"filter\" : [ " + Component13 + "]");
 			sw.WriteLine("},");
 			sw.WriteLine("\"printable\" : " + Component12 +",");
-			sw.WriteLine("\"description\" : \"" + Component3 +"\",");
-			sw.WriteLine("\"shortdescription\" : \"" + Component4 +"\",");
+			sw.WriteLine("\"description\" : \"" + GlobalHandler.Escape(Component3) +"\",");
+			sw.WriteLine("\"shortdescription\" : \"" + GlobalHandler.Escape(Component4) +"\",");
 			sw.WriteLine("\"race\" : \"generic\",");
 			sw.WriteLine("\"category\" : \"crafting\",");
 			sw.WriteLine("\"price\" : " + Component14 + ",");
-			sw.WriteLine("\"apexDescription\" : \"" + Component5 +"\",");
-			sw.WriteLine("\"avianDescription\" : \"" + Component6 +"\",");
-			sw.WriteLine("\"floranDescription\" : \"" + Component7 +"\",");
-			sw.WriteLine("\"glitchDescription\" : \"" + Component8 +"\",");
-			sw.WriteLine("\"humanDescription\" : \"" + Component9 +"\",");
-			sw.WriteLine("\"hylotlDescription\" : \"" + Component10 +"\",");
-			sw.WriteLine("\"inventoryIcon\" : \"" + Component1 + "\",");
+			sw.WriteLine("\"apexDescription\" : \"" + GlobalHandler.Escape(Component5) +"\",");
+			sw.WriteLine("\"avianDescription\" : \"" + GlobalHandler.Escape(Component6) +"\",");
+			sw.WriteLine("\"floranDescription\" : \"" + GlobalHandler.Escape(Component7) +"\",");
+			sw.WriteLine("\"glitchDescription\" : \"" + GlobalHandler.Escape(Component8) +"\",");
+			sw.WriteLine("\"humanDescription\" : \"" + GlobalHandler.Escape(Component9) +"\",");
+			sw.WriteLine("\"hylotlDescription\" : \"" + GlobalHandler.Escape(Component10) +"\",");
+			sw.WriteLine("\"inventoryIcon\" : \"" + GlobalHandler.Escape(Component1) + "\",");
 			sw.WriteLine("\"orientations\" : [");
 			sw.WriteLine("{");
-			sw.WriteLine("\"dualImage\" : \"" + Component15 + "\",");
+			sw.WriteLine("\"dualImage\" : \"" + GlobalHandler.Escape(Component15) + "\",");
 			sw.WriteLine("\"imagePosition\" : " + Component11 + ",");
 			sw.WriteLine("\"frames\" : 1,");
 			sw.WriteLine("\"animationCycle\" : 1.0,");

@@ -179,6 +179,10 @@ public class NewArmorChest : MonoBehaviour {
 	}
 	
 	void SaveSafety(){
+		if (!GlobalHandler.AreNumbers(Component7, Component8, Component9))
+		{
+			return;
+		}
 		Application.LoadLevel("ArmorMenu");
 		Debug.Log("Starbound not in default location loacation. Extracting to desktop.");
 		if (!Directory.Exists (@directory + GlobalHandler.modHandler + @"\" + mainfoldertree + @"\" + newfoldername)) {
@@ -190,19 +194,19 @@ public class NewArmorChest : MonoBehaviour {
 		} else 
 			Debug.Log (fileName + " already exists.");
 		if (File.Exists (@directory + GlobalHandler.modHandler + @"\" + mainfoldertree + @"\" + newfoldername + @"\" + fileName + @"\" + fileName + ".chest")) {
-			Debug.Log (directory + " already exists.");		
+			Debug.Log (fileName + ".chest already exists.");		
 		} else {
 			StreamWriter streamWriter = File.CreateText (@directory + GlobalHandler.modHandler + @"\" + mainfoldertree + @"\" + newfoldername + @"\" + fileName + @"\" + fileName + ".chest");
 			streamWriter.WriteLine ("{");
-			streamWriter.WriteLine ("\"itemName\" : " + '"' + fileName + '"' + ",");
-			streamWriter.WriteLine ("\"inventoryIcon\" : " + '"' + Component1 + '"' + ",");
+			streamWriter.WriteLine ("\"itemName\" : " + '"' + GlobalHandler.Escape(fileName) + '"' + ",");
+			streamWriter.WriteLine ("\"inventoryIcon\" : " + '"' + GlobalHandler.Escape(Component1) + '"' + ",");
 			streamWriter.WriteLine ("\"dropCollision\" : [-4.0 , -3.0 , 4.0 , 3.0],");
 			streamWriter.WriteLine ("\"maxStack\" : 1,");
-			streamWriter.WriteLine ("\"rarity\" : " + '"' + Component2 + '"' + ",");
-			streamWriter.WriteLine ("\"description\" : " + '"' + Component3 + '"' + ",");
-			streamWriter.WriteLine ("\"shortdescription\" : " + '"' + Component4 + '"' + ",");
+			streamWriter.WriteLine ("\"rarity\" : " + '"' + GlobalHandler.Escape(Component2) + '"' + ",");
+			streamWriter.WriteLine ("\"description\" : " + '"' + GlobalHandler.Escape(Component3) + '"' + ",");
+			streamWriter.WriteLine ("\"shortdescription\" : " + '"' + GlobalHandler.Escape(Component4) + '"' + ",");
 			streamWriter.WriteLine ("\"tooltipKind\" : " + '"' + "armor" + '"' + ",");
-			streamWriter.WriteLine ("\"maleFrames\" : { " + '\n' + '"' + "body" + '"' + " : " + '"' + Component5 + '"' + ", " + '\n' + '"' + "backSleeve" + '"' + " : " + '"' + "bsleeve.png" + '"' + ", " + '\n' + '"' + "frontSleeve" + '"' + " : " + '"' + "fsleeve.png" + '"' + " " + '\n' + "}, " + '\n' + " " + '\n' + '"' + "femaleFrames" + '"' + " : { " + '\n' + '"' + "body" + '"' + " : " + '"' + Component6 + '"' + ", " + '\n' + '"' + "backSleeve" + '"' + " : " + '"' + "bsleeve.png" + '"' + ", " + '"' + "frontSleeve" + '"' + " : " + '"' + "fsleeve.png" + '"' + " " + '\n' + "}," + '\n');
+			streamWriter.WriteLine ("\"maleFrames\" : { " + '\n' + '"' + "body" + '"' + " : " + '"' + GlobalHandler.Escape(Component5) + '"' + ", " + '\n' + '"' + "backSleeve" + '"' + " : " + '"' + "bsleeve.png" + '"' + ", " + '\n' + '"' + "frontSleeve" + '"' + " : " + '"' + "fsleeve.png" + '"' + " " + '\n' + "}, " + '\n' + " " + '\n' + '"' + "femaleFrames" + '"' + " : { " + '\n' + '"' + "body" + '"' + " : " + '"' + GlobalHandler.Escape(Component6) + '"' + ", " + '\n' + '"' + "backSleeve" + '"' + " : " + '"' + "bsleeve.png" + '"' + ", " + '"' + "frontSleeve" + '"' + " : " + '"' + "fsleeve.png" + '"' + " " + '\n' + "}," + '\n');
 			streamWriter.WriteLine ("\"statusEffects\" : [");
 			streamWriter.WriteLine ("{");
 			streamWriter.WriteLine ("\"stat\" : " + '"' + "protection" + '"' + ",");
