@@ -42,7 +42,7 @@ public class EditorTests
 		using var user = new User();
 		user.NewMod("MyMod").Click("New Recipe").Type("Recipe Name Here", "Torch")
 			.Click("+", 3).Click("+", 4)
-			.Fill("Ingredient Name Here", "ironbar", "Ingredient Name Here", "coalore", "Ingredient Name Here", "plantfibre")
+			.Fill("Ingredient Name Here", "ironbar", "Ingredient Name Here", "coalore", "Ingredient Name Here", "plant \"fibre\"")
 			.Click("+", 1).Click("+", 1, "shift").Click("+", 2, "ctrl").Click("+", 3).Click("-", 3, "ctrl")
 			.Type("Output Name Here", "torch").Click("+", 4)
 			.Type("\"craftingtable\",\"plain\",\"all\"", "\"campfire\"").Click("Save").Run();
@@ -50,7 +50,7 @@ public class EditorTests
 		Assert.Equal("{\n\"input\" : [ \n" +
 			"{ \"item\" :\"ironbar\",\"count\" : 12 },\n" +
 			"{ \"item\" :\"coalore\",\"count\" : 101 },\n" +
-			"{ \"item\" :\"plantfibre\",\"count\" : 1 }\n" +
+			"{ \"item\" :\"plant \\\"fibre\\\"\",\"count\" : 1 }\n" +
 			"],\n \"output\" : { \"item\" : \"torch\" ,\"count\" : 2 },\n\"groups\" : [ \"campfire\"]\n}\n", user.Read("MyMod\\recipes\\Torch.Recipe"));
 		Assert.StartsWith("--- Sub_Menu ---", user.Screen);
 	}
