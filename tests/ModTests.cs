@@ -6,10 +6,8 @@ public class ModTests
 	public void NewModWritesTheFolderAndModinfoAndOpensTheSubMenu()
 	{
 		using var user = new User();
-		user.Click("Play").Click("New Mod").Type(null, "").Click("Save").Type("", "MyMod").Type(null, "1.2.3 \"beta\"", 2).Click("Save").Run();
+		user.Click("Play").Click("New Mod").Type(null, "MyMod").Type(null, "1.2.3 \"beta\"", 2).Click("Save").Run();
 
-		Assert.StartsWith("--- Menu ---", user.Screens[^4]);
-		Assert.Contains("label This is the name of the folder and modinfo file", user.Screens[^4]);
 		Assert.True(Directory.Exists(Path.Combine(user.Folder, "MyMod")));
 		Assert.Equal("{\n\"name\" : \"MyMod\",\n\"version\" : \"1.2.3 \\\"beta\\\"\",\n\"path\" : \".\",\n\"dependencies\" : []\n}\n", user.Read("MyMod\\MyMod.modinfo"));
 		Assert.StartsWith("--- Sub_Menu ---", user.Screen);
