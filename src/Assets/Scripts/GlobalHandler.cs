@@ -1,5 +1,3 @@
-using System.Xml
-;
 using UnityEngine;
 using System.Text.RegularExpressions;
 

@@ -1,5 +1,3 @@
-using System.Xml
-;
 using UnityEngine;
 
  public class LoadMod : MonoBehaviour

@@ -1,5 +1,3 @@
-using System.Xml
-;
 using UnityEngine;
 
  public class ObjectMenu : MonoBehaviour
