@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.IO;
-using System.Diagnostics;
 
 public class NewMiningDrill : MonoBehaviour {
 			// This is the GUI for window errors or confirmations
@@ -41,9 +40,6 @@ public class NewMiningDrill : MonoBehaviour {
 			public string Component10="3"; // How far out you pickaxe hit when you dig
 			public string directory = "woo"; // This var is what we use later for finding your folder
 			Rect windowRect;
-			public NewMiningDrill ()
-			{
-			}
 			void Start (){
 				windowRect = new Rect(Screen.width*0.75f ,Screen.height*0.1f,Screen.width*0.24f,Screen.height*0.7f );
 				directory = Path.GetDirectoryName("Starbound.exe"); // Yay Checking for default location
@@ -199,21 +195,21 @@ public class NewMiningDrill : MonoBehaviour {
 				}
 				Application.LoadLevel ("ToolMenu"); // sends you back to main menu, no error, no other window, nothing extra.
 				// AKA, nothing will sshow up.
-				UnityEngine.Debug.Log ("Starbound not in default location loacation. Extracting to desktop.");
+				Debug.Log ("Starbound not in default location loacation. Extracting to desktop.");
 						if (!Directory.Exists (directory + GlobalHandler.modHandler + "\\" +mainfoldertree+"\\"+newfoldername)) {
 								Directory.CreateDirectory (directory + GlobalHandler.modHandler + "\\" +mainfoldertree+"\\"+newfoldername);
 						} else {
-				UnityEngine.Debug.Log (fileName + " already exists.");
+				Debug.Log (fileName + " already exists.");
 						}
 						
 						if (!Directory.Exists (directory + GlobalHandler.modHandler + "\\" +mainfoldertree+"\\"+newfoldername+"\\"+fileName)) {
 								Directory.CreateDirectory (directory + GlobalHandler.modHandler + "\\" +mainfoldertree+"\\"+newfoldername+"\\"+fileName);
 						} else {
-				UnityEngine.Debug.Log (fileName + " already exists.");
+				Debug.Log (fileName + " already exists.");
 						}
 						
 						if (File.Exists (directory + GlobalHandler.modHandler + "\\" +mainfoldertree+"\\"+newfoldername+"\\"+fileName+"\\"+fileName+".miningtool")) {
-				UnityEngine.Debug.Log (fileName + ".miningtool already exists.");
+				Debug.Log (fileName + ".miningtool already exists.");
 						} else {
 								
 								StreamWriter sw1 = File.CreateText (directory + GlobalHandler.modHandler + "\\" +mainfoldertree+"\\"+newfoldername+"\\"+fileName+"\\"+fileName+".miningtool");
