@@ -91,7 +91,7 @@ public class NewCraftingtable : MonoBehaviour
 		
 		if(GUI.Button(new Rect (Screen.width * GuiPlacementX2, Screen.height * GuiPlacementY2, Screen.width * 0.20f, Screen.height * 0.10f),"Back\\Cancel"))
 		{
-			UnityEngine.Application.LoadLevel("Object Menu");			
+			Application.LoadLevel("Object Menu");			
 		}
 		
 		
@@ -349,16 +349,16 @@ public class NewCraftingtable : MonoBehaviour
 		{
 			return;
 		}
-		UnityEngine.Application.LoadLevel("Object Menu");
+		Application.LoadLevel("Object Menu");
 		
-		UnityEngine.Debug.Log ("Starbound not in default location loacation. Extracting to desktop.");
+		Debug.Log ("Starbound not in default location loacation. Extracting to desktop.");
 		if (!Directory.Exists(directory + GlobalHandler.modHandler + @"\" + mainfoldertree + @"\" + newfoldername)) 
 		{	
 			Directory.CreateDirectory(directory + GlobalHandler.modHandler + @"\" + mainfoldertree + @"\" + newfoldername);
 		}
 		else
 		{
-			UnityEngine.Debug.Log (fileName + " already exists.");
+			Debug.Log (fileName + " already exists.");
 			
 		}
 		
@@ -369,18 +369,18 @@ public class NewCraftingtable : MonoBehaviour
 		}
 		else
 		{
-			UnityEngine.Debug.Log (fileName + " already exists.");
+			Debug.Log (fileName + " already exists.");
 			
 		}
 		
 		
-		if(System.IO.File.Exists(directory + GlobalHandler.modHandler + @"\" + mainfoldertree +  @"\" + newfoldername + @"\" + fileName + @"\" + fileName + extension))
+		if(File.Exists(directory + GlobalHandler.modHandler + @"\" + mainfoldertree +  @"\" + newfoldername + @"\" + fileName + @"\" + fileName + extension))
 		{
-			UnityEngine.Debug.Log (fileName + extension + " already exists.");
+			Debug.Log (fileName + extension + " already exists.");
 		}
 		else
 		{
-			StreamWriter sw = System.IO.File.CreateText(directory + GlobalHandler.modHandler + @"\" + mainfoldertree + @"\" + newfoldername + @"\" + fileName + @"\" + fileName + extension);
+			StreamWriter sw = File.CreateText(directory + GlobalHandler.modHandler + @"\" + mainfoldertree + @"\" + newfoldername + @"\" + fileName + @"\" + fileName + extension);
 			sw.WriteLine("{");
 			sw.WriteLine("\"objectName\" : \"" + GlobalHandler.Escape(fileName) +"\",");
 			sw.WriteLine("\"rarity\" : \"" + GlobalHandler.Escape(Component2) +"\",");

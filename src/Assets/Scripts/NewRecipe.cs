@@ -27,8 +27,8 @@ public class NewRecipe : MonoBehaviour
     public string Component5 = "Ingredient Name Here";
     private void Start()
     {
-        windowRect = new Rect(UnityEngine.Screen.width * 0.75f, UnityEngine.Screen.height * 0.1f, UnityEngine.Screen.width * 0.24f, UnityEngine.Screen.height * 0.7f);
-        this.directory = Path.GetDirectoryName("Starbound.exe");
+        windowRect = new Rect(Screen.width * 0.75f, Screen.height * 0.1f, Screen.width * 0.24f, Screen.height * 0.7f);
+        directory = Path.GetDirectoryName("Starbound.exe");
     }
     private Rect windowRect;
     public string directory = "woo";
