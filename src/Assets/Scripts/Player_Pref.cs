@@ -11,10 +11,10 @@ public class Player_Pref : MonoBehaviour
 	public bool window;
 	public static int windownum;
 	public string directory = "woo";
-	public string love= "Hmm";
+	public string patchText= "Hmm";
 	public string version = "VersionHere";
 	private Rect windowRect;
-	public static string ModNameHelp = "This is the player config file.\nThis is used to add new recipes, and change default character values." +
+	public static string PatchHelp = "This is the player config file.\nThis is used to add new recipes, and change default character values." +
 		"\n//MAKE SURE TO INCLUDE A COMMA AFTER THE } IF YOU WANT TO ADD MORE THAN 1 RECIPE!!!";
 	
 	
@@ -29,7 +29,7 @@ public class Player_Pref : MonoBehaviour
 	{
 		GUI.Label (new Rect (Screen.width * 0.8f, Screen.height * 0.9f, Screen.width * 0.2f, Screen.height * 0.1f), "Mod Loaded : " + GlobalHandler.modHandler);
 
-		love = GUI.TextArea(new Rect(Screen.width * 0.1f, Screen.height * 0.1f, Screen.width * 0.4f, Screen.height * 0.6f), love);
+		patchText = GUI.TextArea(new Rect(Screen.width * 0.1f, Screen.height * 0.1f, Screen.width * 0.4f, Screen.height * 0.6f), patchText);
 
 		if (window) {
 			windowRect = GUI.Window(0, windowRect, windowFunction, "Info");
@@ -49,7 +49,7 @@ public class Player_Pref : MonoBehaviour
 	}
 	void windowFunction(int windowID) {
 		if (windownum == 1) {
-			GUI.Label(new Rect(20, 20, 250, 250), ModNameHelp);
+			GUI.Label(new Rect(20, 20, 250, 250), PatchHelp);
 		}
 		if (GUI.Button (new Rect (windowRect.width * 0.1f, windowRect.height * 0.85f, windowRect.width * 0.2f, windowRect.height * 0.1f), "Next")) {
 		}
@@ -66,7 +66,7 @@ public class Player_Pref : MonoBehaviour
 			Debug.Log("Starbound not in default location loacation. Extracting to desktop." ); 
 			StreamWriter writer = File.CreateText(directory + GlobalHandler.modHandler + "\\player.config.patch");
 			
-			writer.Write(love);
+			writer.Write(patchText);
 			writer.Flush();
 			writer.Close();
 			writer.Dispose();
@@ -91,12 +91,10 @@ public class Player_Pref : MonoBehaviour
 
 		}
 		StreamReader reader = new StreamReader(directory + GlobalHandler.modHandler + "\\player.config.patch");
-		string all = reader.ReadToEnd();
-		love = all;
-		string[] all1 = all.Split(new char[] { '\n' });
+		patchText = reader.ReadToEnd();
 		while(!reader.EndOfStream)
 		{
-			MonoBehaviour.print(reader);
+			print(reader);
 		}
 		reader.Close();
 		reader.Dispose();
