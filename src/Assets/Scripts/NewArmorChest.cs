@@ -196,39 +196,39 @@ public class NewArmorChest : MonoBehaviour {
 		if (File.Exists (@directory + GlobalHandler.modHandler + @"\" + mainfoldertree + @"\" + newfoldername + @"\" + fileName + @"\" + fileName + ".chest")) {
 			Debug.Log (fileName + ".chest already exists.");		
 		} else {
-			StreamWriter streamWriter = File.CreateText (@directory + GlobalHandler.modHandler + @"\" + mainfoldertree + @"\" + newfoldername + @"\" + fileName + @"\" + fileName + ".chest");
-			streamWriter.WriteLine ("{");
-			streamWriter.WriteLine ("\"itemName\" : " + '"' + GlobalHandler.Escape(fileName) + '"' + ",");
-			streamWriter.WriteLine ("\"inventoryIcon\" : " + '"' + GlobalHandler.Escape(Component1) + '"' + ",");
-			streamWriter.WriteLine ("\"dropCollision\" : [-4.0 , -3.0 , 4.0 , 3.0],");
-			streamWriter.WriteLine ("\"maxStack\" : 1,");
-			streamWriter.WriteLine ("\"rarity\" : " + '"' + GlobalHandler.Escape(Component2) + '"' + ",");
-			streamWriter.WriteLine ("\"description\" : " + '"' + GlobalHandler.Escape(Component3) + '"' + ",");
-			streamWriter.WriteLine ("\"shortdescription\" : " + '"' + GlobalHandler.Escape(Component4) + '"' + ",");
-			streamWriter.WriteLine ("\"tooltipKind\" : " + '"' + "armor" + '"' + ",");
-			streamWriter.WriteLine ("\"maleFrames\" : { " + '\n' + '"' + "body" + '"' + " : " + '"' + GlobalHandler.Escape(Component5) + '"' + ", " + '\n' + '"' + "backSleeve" + '"' + " : " + '"' + "bsleeve.png" + '"' + ", " + '\n' + '"' + "frontSleeve" + '"' + " : " + '"' + "fsleeve.png" + '"' + " " + '\n' + "}, " + '\n' + " " + '\n' + '"' + "femaleFrames" + '"' + " : { " + '\n' + '"' + "body" + '"' + " : " + '"' + GlobalHandler.Escape(Component6) + '"' + ", " + '\n' + '"' + "backSleeve" + '"' + " : " + '"' + "bsleeve.png" + '"' + ", " + '"' + "frontSleeve" + '"' + " : " + '"' + "fsleeve.png" + '"' + " " + '\n' + "}," + '\n');
-			streamWriter.WriteLine ("\"statusEffects\" : [");
-			streamWriter.WriteLine ("{");
-			streamWriter.WriteLine ("\"stat\" : " + '"' + "protection" + '"' + ",");
-			streamWriter.WriteLine ("\"amount\" : " + Component7);
-			streamWriter.WriteLine ("},");
-			streamWriter.WriteLine ("{");
-			streamWriter.WriteLine ("\"stat\" : " + '"' + "maxEnergy" + '"' + ",");
-			streamWriter.WriteLine ("\"amount\" : " + Component8);
-			streamWriter.WriteLine ("},");
-			streamWriter.WriteLine ("{");
-			streamWriter.WriteLine ("\"stat\" : " + '"' + "maxHealth" + '"' + ",");
-			streamWriter.WriteLine ("\"amount\" : " + Component9);
-			streamWriter.WriteLine ("}");
-			streamWriter.WriteLine ("]");
-			streamWriter.WriteLine ("}");
-			streamWriter.Flush ();
-			streamWriter.Close ();
-			streamWriter.Dispose();
+			StreamWriter sw = File.CreateText (@directory + GlobalHandler.modHandler + @"\" + mainfoldertree + @"\" + newfoldername + @"\" + fileName + @"\" + fileName + ".chest");
+			sw.WriteLine ("{");
+			sw.WriteLine ("\"itemName\" : " + '"' + GlobalHandler.Escape(fileName) + '"' + ",");
+			sw.WriteLine ("\"inventoryIcon\" : " + '"' + GlobalHandler.Escape(Component1) + '"' + ",");
+			sw.WriteLine ("\"dropCollision\" : [-4.0 , -3.0 , 4.0 , 3.0],");
+			sw.WriteLine ("\"maxStack\" : 1,");
+			sw.WriteLine ("\"rarity\" : " + '"' + GlobalHandler.Escape(Component2) + '"' + ",");
+			sw.WriteLine ("\"description\" : " + '"' + GlobalHandler.Escape(Component3) + '"' + ",");
+			sw.WriteLine ("\"shortdescription\" : " + '"' + GlobalHandler.Escape(Component4) + '"' + ",");
+			sw.WriteLine ("\"tooltipKind\" : " + '"' + "armor" + '"' + ",");
+			sw.WriteLine ("\"maleFrames\" : { " + '\n' + '"' + "body" + '"' + " : " + '"' + GlobalHandler.Escape(Component5) + '"' + ", " + '\n' + '"' + "backSleeve" + '"' + " : " + '"' + "bsleeve.png" + '"' + ", " + '\n' + '"' + "frontSleeve" + '"' + " : " + '"' + "fsleeve.png" + '"' + " " + '\n' + "}, " + '\n' + " " + '\n' + '"' + "femaleFrames" + '"' + " : { " + '\n' + '"' + "body" + '"' + " : " + '"' + GlobalHandler.Escape(Component6) + '"' + ", " + '\n' + '"' + "backSleeve" + '"' + " : " + '"' + "bsleeve.png" + '"' + ", " + '"' + "frontSleeve" + '"' + " : " + '"' + "fsleeve.png" + '"' + " " + '\n' + "}," + '\n');
+			sw.WriteLine ("\"statusEffects\" : [");
+			sw.WriteLine ("{");
+			sw.WriteLine ("\"stat\" : " + '"' + "protection" + '"' + ",");
+			sw.WriteLine ("\"amount\" : " + Component7);
+			sw.WriteLine ("},");
+			sw.WriteLine ("{");
+			sw.WriteLine ("\"stat\" : " + '"' + "maxEnergy" + '"' + ",");
+			sw.WriteLine ("\"amount\" : " + Component8);
+			sw.WriteLine ("},");
+			sw.WriteLine ("{");
+			sw.WriteLine ("\"stat\" : " + '"' + "maxHealth" + '"' + ",");
+			sw.WriteLine ("\"amount\" : " + Component9);
+			sw.WriteLine ("}");
+			sw.WriteLine ("]");
+			sw.WriteLine ("}");
+			sw.Flush ();
+			sw.Close ();
+			sw.Dispose();
 			
 			
-			StreamWriter streamWriter2 = File.CreateText(@directory + GlobalHandler.modHandler + @"\" + mainfoldertree + @"\" + newfoldername + "\\chestm.frames");
-			streamWriter2.WriteLine ("{ \n" +
+			StreamWriter maleChestFrames = File.CreateText(@directory + GlobalHandler.modHandler + @"\" + mainfoldertree + @"\" + newfoldername + "\\chestm.frames");
+			maleChestFrames.WriteLine ("{ \n" +
 				"\"frameList\" : { \n" +
 				"\"chest.1\" : [43, 0, 86, 43], \n" +
 				"\"chest.2\" : [0, 43, 43, 86], \n" +
@@ -245,12 +245,12 @@ public class NewArmorChest : MonoBehaviour {
 				"\"idle.5\" : \"chest.1\" \n" +
 				"} \n" +
 				"}");
-			streamWriter2.Flush ();
-			streamWriter2.Close ();
-			streamWriter2.Dispose();
+			maleChestFrames.Flush ();
+			maleChestFrames.Close ();
+			maleChestFrames.Dispose();
 			
-			StreamWriter streamWriter3 = File.CreateText(directory + GlobalHandler.modHandler + @"\" + mainfoldertree + @"\" + newfoldername + "\\chestf.frames");
-			streamWriter3.WriteLine ("{ \n" +
+			StreamWriter femaleChestFrames = File.CreateText(directory + GlobalHandler.modHandler + @"\" + mainfoldertree + @"\" + newfoldername + "\\chestf.frames");
+			femaleChestFrames.WriteLine ("{ \n" +
 				"\"frameList\" : { \n" +
 				"\"chest.1\" : [43, 0, 86, 43], \n" +
 				"\"chest.2\" : [0, 43, 43, 86], \n" +
@@ -267,12 +267,12 @@ public class NewArmorChest : MonoBehaviour {
 				"\"idle.5\" : \"chest.1\" \n" +
 				"} \n" +
 				"}");
-			streamWriter3.Flush ();
-			streamWriter3.Close ();
-   		    streamWriter3.Dispose();
+			femaleChestFrames.Flush ();
+			femaleChestFrames.Close ();
+   		    femaleChestFrames.Dispose();
 			
-			StreamWriter streamWriter4 = File.CreateText(directory + GlobalHandler.modHandler + @"\" + mainfoldertree + @"\" + newfoldername + "\\bsleeve.frames");
-			streamWriter4.WriteLine ("{ \n" +
+			StreamWriter backSleeveFrames = File.CreateText(directory + GlobalHandler.modHandler + @"\" + mainfoldertree + @"\" + newfoldername + "\\bsleeve.frames");
+			backSleeveFrames.WriteLine ("{ \n" +
 				"\"frameGrid\" : { \n" +
 				"\"size\" : [43, 43], \n" +
 				"\"dimensions\" : [9, 8], \n" +
@@ -292,12 +292,12 @@ public class NewArmorChest : MonoBehaviour {
 				"\"lay.1\" : \"idle.1\" \n" +
 				"} \n" +
 				"}");
-			streamWriter4.Flush();
-			streamWriter4.Close();
-			streamWriter4.Dispose();
+			backSleeveFrames.Flush();
+			backSleeveFrames.Close();
+			backSleeveFrames.Dispose();
 			
-			StreamWriter streamWriter5 = File.CreateText(directory + GlobalHandler.modHandler + @"\" + mainfoldertree + @"\" + newfoldername + "\\fsleeve.frames");
-			streamWriter5.WriteLine ("{ \n" +
+			StreamWriter frontSleeveFrames = File.CreateText(directory + GlobalHandler.modHandler + @"\" + mainfoldertree + @"\" + newfoldername + "\\fsleeve.frames");
+			frontSleeveFrames.WriteLine ("{ \n" +
 				"\"frameGrid\" : { \n" +
 				"\"size\" : [43, 43], \n" +
 				"\"dimensions\" : [9, 8], \n" +
@@ -317,9 +317,9 @@ public class NewArmorChest : MonoBehaviour {
 				"\"lay.1\" : \"idle.1\" \n" +
 				"} \n" +
 				"}");
-			streamWriter5.Flush();
-			streamWriter5.Close();
-			streamWriter5.Dispose();
+			frontSleeveFrames.Flush();
+			frontSleeveFrames.Close();
+			frontSleeveFrames.Dispose();
 			
 			
 		}

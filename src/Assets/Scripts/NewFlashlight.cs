@@ -242,54 +242,54 @@ public class NewFlashlight : MonoBehaviour {
 			Debug.Log(fileName + ".flashlight already exists.");
 		}
 		else{
-			StreamWriter sr = File.CreateText(directory + GlobalHandler.modHandler  + "\\" + mainfoldertree + "\\" + newfoldername  + "\\" + fileName + "\\" + fileName + ".flashlight");
+			StreamWriter sw = File.CreateText(directory + GlobalHandler.modHandler  + "\\" + mainfoldertree + "\\" + newfoldername  + "\\" + fileName + "\\" + fileName + ".flashlight");
 
 			            if (moves)
 			            {
-			                sr.WriteLine("{");
-			                sr.WriteLine("\"itemName\" : \"" + GlobalHandler.Escape(fileName)+ "\",");
-			                sr.WriteLine("\"inventoryIcon\" : \"" + GlobalHandler.Escape(Component1) + "\",");
-			                sr.WriteLine("\"dropCollision\" : [-4.0 , -3.0 , 4.0 , 3.0],");
-			                sr.WriteLine("\"rarity\" : \"" + GlobalHandler.Escape(Component2) + "\",");
-			                sr.WriteLine("\"maxStack\" : 1,");
-			                sr.WriteLine("\"description\" : \"" + GlobalHandler.Escape(Component3) + "\",");
-			                sr.WriteLine("\"shortdescription\" : \"" + GlobalHandler.Escape(Component4) + "\",");
-			                sr.WriteLine("\"largeImage\" : \"" + GlobalHandler.Escape(Component5) + "\",");
-			                sr.WriteLine("\"tooltipKind\" : \"tool\",");
-			                sr.WriteLine("\"image\" : \"" + GlobalHandler.Escape(Component6) + "\",");
-			                sr.WriteLine("\"handPosition\" : [-2, 0],");
-			                sr.WriteLine("\"lightPosition\" : [4, 0],");
-			                sr.WriteLine("\"lightColor\" : [" + Component7 + "," + Component8 + "," + Component9 + "],");
-			                sr.WriteLine("\"beamWidth\" : " + Component10 + ",");
-			                sr.WriteLine("\"ambientFactor\" : 0.5");
-			                sr.WriteLine("}");
-			                sr.Flush();
-			                sr.Close();
-			                sr.Dispose();
+			                sw.WriteLine("{");
+			                sw.WriteLine("\"itemName\" : \"" + GlobalHandler.Escape(fileName)+ "\",");
+			                sw.WriteLine("\"inventoryIcon\" : \"" + GlobalHandler.Escape(Component1) + "\",");
+			                sw.WriteLine("\"dropCollision\" : [-4.0 , -3.0 , 4.0 , 3.0],");
+			                sw.WriteLine("\"rarity\" : \"" + GlobalHandler.Escape(Component2) + "\",");
+			                sw.WriteLine("\"maxStack\" : 1,");
+			                sw.WriteLine("\"description\" : \"" + GlobalHandler.Escape(Component3) + "\",");
+			                sw.WriteLine("\"shortdescription\" : \"" + GlobalHandler.Escape(Component4) + "\",");
+			                sw.WriteLine("\"largeImage\" : \"" + GlobalHandler.Escape(Component5) + "\",");
+			                sw.WriteLine("\"tooltipKind\" : \"tool\",");
+			                sw.WriteLine("\"image\" : \"" + GlobalHandler.Escape(Component6) + "\",");
+			                sw.WriteLine("\"handPosition\" : [-2, 0],");
+			                sw.WriteLine("\"lightPosition\" : [4, 0],");
+			                sw.WriteLine("\"lightColor\" : [" + Component7 + "," + Component8 + "," + Component9 + "],");
+			                sw.WriteLine("\"beamWidth\" : " + Component10 + ",");
+			                sw.WriteLine("\"ambientFactor\" : 0.5");
+			                sw.WriteLine("}");
+			                sw.Flush();
+			                sw.Close();
+			                sw.Dispose();
 			            }
 			            else
 			            {
-			                sr.WriteLine("{");
-			                sr.WriteLine("\"itemName\" : \"" + GlobalHandler.Escape(fileName) + "\",");
-			                sr.WriteLine("\"inventoryIcon\" : \"" + GlobalHandler.Escape(Component1) + "\",");
-			                sr.WriteLine("\"dropCollision\" : [-4.0 , -3.0 , 4.0 , 3.0],");
-			                sr.WriteLine("\"rarity\" : \"" + GlobalHandler.Escape(Component2) + "\",");
-			                sr.WriteLine("\"maxStack\" : 1,");
-			                sr.WriteLine("\"description\" : \"" + GlobalHandler.Escape(Component3) + "\",");
-			                sr.WriteLine("\"shortdescription\" : \"" + GlobalHandler.Escape(Component4) + "\",");
-			                sr.WriteLine("\"largeImage\" : \"" + GlobalHandler.Escape(Component5) + "\",");
-			                sr.WriteLine("\"tooltipKind\" : \"tool\",");
-			                sr.WriteLine("\"pointable\" : false,");
-			                sr.WriteLine("\"image\" : \"" + GlobalHandler.Escape(Component6) + "\",");
-			                sr.WriteLine("\"handPosition\" : [0, 2],");
-			                sr.WriteLine("\"lightPosition\" : [4, 0],");
-			                sr.WriteLine("\"lightColor\" : [" + Component7 + "," + Component8 + "," + Component9 + "],");
-			                sr.WriteLine("\"beamWidth\" : " + Component10 + ",");
-			                sr.WriteLine("\"ambientFactor\" : 0");
-			                sr.WriteLine("}");
-			                sr.Flush();
-			                sr.Close();
-							sr.Dispose();
+			                sw.WriteLine("{");
+			                sw.WriteLine("\"itemName\" : \"" + GlobalHandler.Escape(fileName) + "\",");
+			                sw.WriteLine("\"inventoryIcon\" : \"" + GlobalHandler.Escape(Component1) + "\",");
+			                sw.WriteLine("\"dropCollision\" : [-4.0 , -3.0 , 4.0 , 3.0],");
+			                sw.WriteLine("\"rarity\" : \"" + GlobalHandler.Escape(Component2) + "\",");
+			                sw.WriteLine("\"maxStack\" : 1,");
+			                sw.WriteLine("\"description\" : \"" + GlobalHandler.Escape(Component3) + "\",");
+			                sw.WriteLine("\"shortdescription\" : \"" + GlobalHandler.Escape(Component4) + "\",");
+			                sw.WriteLine("\"largeImage\" : \"" + GlobalHandler.Escape(Component5) + "\",");
+			                sw.WriteLine("\"tooltipKind\" : \"tool\",");
+			                sw.WriteLine("\"pointable\" : false,");
+			                sw.WriteLine("\"image\" : \"" + GlobalHandler.Escape(Component6) + "\",");
+			                sw.WriteLine("\"handPosition\" : [0, 2],");
+			                sw.WriteLine("\"lightPosition\" : [4, 0],");
+			                sw.WriteLine("\"lightColor\" : [" + Component7 + "," + Component8 + "," + Component9 + "],");
+			                sw.WriteLine("\"beamWidth\" : " + Component10 + ",");
+			                sw.WriteLine("\"ambientFactor\" : 0");
+			                sw.WriteLine("}");
+			                sw.Flush();
+			                sw.Close();
+							sw.Dispose();
 			            }
 		}
 	}
